@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Levl3 : levl2
+{
+}
