@@ -42,7 +42,7 @@ public class CameraSmoothiness : MonoBehaviour
 	{
 		if(!isPositionChanged)
 		{
-			if(transform.position.z>= -60)
+			if(transform.position.x>= -60)
 			{
 			// The step is per frame, so the drift speed depends on frame rate. At 60 fps it is
 			// 0.06 units per second.
@@ -52,7 +52,7 @@ public class CameraSmoothiness : MonoBehaviour
 		}
 		else if(isPositionChanged)
 		{
-			if(transform.position.z <= 210)
+			if(transform.position.x <= 210)
 			{
 			Vector3 newPos = new Vector3(0.001f,0f,0f);
 			transform.position  += newPos;
