@@ -21,7 +21,7 @@ public class DragonChanger : MonoBehaviour
 		// The swaps run at 5 s and then every 6 s. The black sprite call runs at 4 s and then
 		// every 6 s, one second before each swap.
 		InvokeRepeating("DragonChangerMethod",5,6);
-		InvokeRepeating("BBBB",4,6);
+		InvokeRepeating("ShowBlackSprite",4,6);
 	}
 	
 	// Update is called once per frame
@@ -52,7 +52,7 @@ public class DragonChanger : MonoBehaviour
 			Destroy(menuDragon2);
 			warror1.SetActive(true);
 			warrior2.SetActive(true);
-			CancelInvoke("BBBB");
+			CancelInvoke("ShowBlackSprite");
 			menuDragon3.SetActive(true);
 		}
 		else if(changeIndex == 3)
@@ -68,7 +68,7 @@ public class DragonChanger : MonoBehaviour
 		
 	}
 	
-	void BBBB()
+	void ShowBlackSprite()
 	{
 		blackSp.SetActive(true);
 	}
