@@ -42,7 +42,6 @@ public class PlayerHealth : MonoBehaviour
 	public void DecreasePlayerHealth(float v)
 	{
 		healthValue -= v;
-		float val = healthBar.GetComponent<UISprite>().fillAmount;
 		if(healthValue>0)
 		{
 		// The integer Random.Range excludes its upper bound, so rndno is 1..4 and the sound plays
