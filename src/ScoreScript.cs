@@ -17,12 +17,12 @@ public class ScoreScript : MonoBehaviour {
 	GameObject fpsMain;
 	GameObject objFinder;
 	
-	GameObject HudPanell;
+	GameObject hudPanel;
 	GameObject missionCompletePanel;
-	GameObject PausePanell;
-	GameObject FailedPanelll ;
+	GameObject pausePanel;
+	GameObject failedPanel ;
 	GameObject gunView;
-	GameObject m24Gunn ;
+	GameObject m24Gun ;
 	GameObject blackImage;
 	
 	public bool isMissionFailed;
@@ -58,15 +58,15 @@ public class ScoreScript : MonoBehaviour {
 		objFinder = GameObject.Find("LevelHandler");
 		soundObj = objFinder.GetComponent<SoundHandler>();
 	
-		HudPanell = objFinder.GetComponent<LevelHandler>().HudPanel;
+		hudPanel = objFinder.GetComponent<LevelHandler>().HudPanel;
 		playerObj = objFinder.GetComponent<LevelHandler>().Player;
 		fpsMain = objFinder.GetComponent<LevelHandler>().fpsMain;
-		PausePanell = objFinder.GetComponent<LevelHandler>().PauseGamePanel;
+		pausePanel = objFinder.GetComponent<LevelHandler>().PauseGamePanel;
 		missionCompletePanel = objFinder.GetComponent<LevelHandler>().MissionCompletePanel;
-		FailedPanelll = objFinder.GetComponent<LevelHandler>().FailedPanel;
+		failedPanel = objFinder.GetComponent<LevelHandler>().FailedPanel;
 		
 		gunView = objFinder.GetComponent<LevelHandler>().gunView;
-		m24Gunn = objFinder.GetComponent<LevelHandler>().m24_gun;
+		m24Gun = objFinder.GetComponent<LevelHandler>().m24_gun;
 		
 		blackImage = objFinder.GetComponent<LevelHandler>().SpBlack;
 		
@@ -128,7 +128,7 @@ public class ScoreScript : MonoBehaviour {
 			isMissionCompleted = true;
 			
 			// Display Level Complete Text
-			HudPanell.SetActive(false);
+			hudPanel.SetActive(false);
 			
 			Invoke("ShowMissionComplete",1	);
 			
@@ -197,7 +197,7 @@ public class ScoreScript : MonoBehaviour {
 			
 			HidingGunMethod();
 			
-			HudPanell.SetActive(false);
+			hudPanel.SetActive(false);
 			// The failed panel waits 5 s, against 1 s for a win, which leaves time for the death
 			// sounds and prefab.
 			Invoke("ShowMissionFailed",5f);
@@ -215,8 +215,8 @@ public class ScoreScript : MonoBehaviour {
 	void HidingGunMethod()
 	{
 		GameObject.Find("Player").GetComponent<FPSInputController>().enabled = false;
-		m24Gunn.GetComponent<Gun>().Zooming = false;
-		m24Gunn.SetActive(false);
+		m24Gun.GetComponent<Gun>().Zooming = false;
+		m24Gun.SetActive(false);
 	}
 	void ShowMissionComplete()
 	{
@@ -224,7 +224,7 @@ public class ScoreScript : MonoBehaviour {
 	}
 	void ShowMissionFailed()
 	{
-		FailedPanelll.SetActive(true);
+		failedPanel.SetActive(true);
 		
 	}
 }
